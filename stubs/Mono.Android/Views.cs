@@ -282,9 +282,9 @@ namespace Android.Webkit
 	public class WebView : View
 	{
 		private const string AssetUrl = "file:///android_asset/";
+		private WebViewClient client;
 
 		public WebSettings Settings { get; } = new WebSettings();
-		public WebViewClient Client { get; private set; }
 		public string Url { get; private set; }
 
 		/// <summary>
@@ -294,7 +294,7 @@ namespace Android.Webkit
 
 		public void SetWebViewClient(WebViewClient client)
 		{
-			Client = client;
+			this.client = client;
 		}
 
 		public void LoadUrl(string url)
@@ -310,7 +310,7 @@ namespace Android.Webkit
 		/// </summary>
 		public void TapLink(string url)
 		{
-			if (Client == null || !Client.ShouldOverrideUrlLoading(this, url))
+			if (client == null || !client.ShouldOverrideUrlLoading(this, url))
 				LoadUrl(new Uri(new Uri(Url), url).ToString());
 		}
 	}
