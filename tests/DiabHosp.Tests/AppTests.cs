@@ -94,11 +94,10 @@ namespace DiabHosp.Tests
 		public void InPageLinksAreHandledByTheApp()
 		{
 			OpenFirstPage();
-			var first = Top;
 			Find<WebView>(Resource.Id.webContainer).TapLink("inapp://lnkTerapiaInsulinicaIntensiva");
 			Assert.Equal("file:///android_asset/Content/protocolloTerapiaIntensiva.html", Url);
 			Find<WebView>(Resource.Id.webContainer).TapLink("inapp://lnkIpoGlicemia");
-			Assert.Same(first, Top);
+			Assert.Equal("file:///android_asset/Content/InfusioneInsulina.html", Url);
 			Find<WebView>(Resource.Id.webContainer).TapLink("inapp://lnkTermini");
 			Assert.Equal("file:///android_asset/Content/contrattoDiabHosp.html", Url);
 			var page = Top;
