@@ -104,16 +104,16 @@ namespace Android.Views
 	{
 		private static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
 		private static readonly string resources = Path.Combine(AppContext.BaseDirectory, "Resources");
-		private readonly Type resource;
+		private readonly Type resourceClass;
 
 		public LayoutInflater(Context context)
 		{
-			resource = context.GetType().Assembly.GetTypes().First(t => t.Name == "Resource");
+			resourceClass = context.GetType().Assembly.GetTypes().First(t => t.Name == "Resource");
 		}
 
 		public View Inflate(int resource, ViewGroup root)
 		{
-			var name = this.resource.GetNestedType("Layout").GetFields().First(f => (int)f.GetValue(null) == resource).Name;
+			var name = resourceClass.GetNestedType("Layout").GetFields().First(f => (int)f.GetValue(null) == resource).Name;
 			return Inflate(name);
 		}
 
@@ -130,7 +130,7 @@ namespace Android.Views
 			var view = (View)Activator.CreateInstance(type ?? typeof(ViewGroup));
 			var id = element.Attribute(android + "id");
 			if (id != null)
-				view.Id = (int)resource.GetNestedType("Id").GetField(Reference(id.Value)).GetValue(null);
+				view.Id = (int)resourceClass.GetNestedType("Id").GetField(Reference(id.Value)).GetValue(null);
 			var visibility = element.Attribute(android + "visibility");
 			if (visibility != null)
 				view.Visibility = Enum.Parse<ViewStates>(visibility.Value, true);
