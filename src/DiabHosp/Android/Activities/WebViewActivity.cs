@@ -35,23 +35,22 @@ namespace DiabHosp.Android.Activities
 			var client = new WebViewActivityClient();
 			// Only links containing "inapp" reach here; each branch is matched by a substring of
 			// the URL.
-			client.InAppClicked += (object sender, string e) =>
+			client.InAppClicked += (object sender, string url) =>
 			{
-				if (e.
-Contains("lnkIpoGlicemia"))
+				if (url.Contains("lnkIpoGlicemia"))
 				{
 					// The hypoglycaemia link closes this page instead of opening a new one.
 					Finish();
 					return;
 				}
 
-				if (e.Contains("lnkTermini"))
+				if (url.Contains("lnkTermini"))
 				{
 					GoToPage("contrattoDiabHosp.html", false);
 					return;
 				}
 
-				if (e.Contains("lnkTerapiaInsulinicaIntensiva"))
+				if (url.Contains("lnkTerapiaInsulinicaIntensiva"))
 				{
 					GoToPage("protocolloTerapiaIntensiva.html", false);
 				}
