@@ -27,12 +27,11 @@ namespace DiabHosp.Android.Activities
 
 			SetContentView(Resource.Layout.ContrattoView);
 
-			var page = Intent.GetStringExtra("page");
 			var web = FindViewById<WebView>(Resource.Id.webContainer);
 			web.Settings.JavaScriptEnabled = false;
 			web.VerticalScrollBarEnabled = true;
 			web.ScrollBarStyle = ScrollbarStyles.InsideOverlay;
-			web.LoadUrl(string.Format("file:///android_asset/Content/contrattoDiabHosp.html", page));
+			web.LoadUrl("file:///android_asset/Content/contrattoDiabHosp.html");
 
 			Button btnAccetto = FindViewById<Button>(Resource.Id.btnAccetto);
 			SetupButton(btnAccetto, Resource.Drawable.AccettoButton);
