@@ -68,7 +68,7 @@ namespace DiabHosp.Android.Activities
 			btnLeft.Visibility = ViewStates.Visible;
 			// Adds a new handler on each call, so calling this twice finishes the activity from
 			// two handlers.
-			btnLeft.Click += (sender, e) =>	{ Finish(); };
+			btnLeft.Click += (sender, e) => { Finish(); };
 		}
 
 		protected void ShowInfoButton()

@@ -30,7 +30,7 @@ namespace DiabHosp.Android.Activities
 
 		private void HandleItemClick(object sender, AdapterView.ItemClickEventArgs e)
 		{
-			var	listView = sender as ListView;
+			var listView = sender as ListView;
 			// The caption text is the lookup key, so it must match a DiabHospShare constant
 			// exactly.
 			string caption = listView.Adapter.GetItem(e.Position).ToString();

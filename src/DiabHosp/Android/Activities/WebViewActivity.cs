@@ -67,7 +67,7 @@ namespace DiabHosp.Android.Activities
 			// Mirrors the animation chosen in GoToPage, so the page slides back the way it came
 			// in.
 			int inAnim = _leftAnimation ? Resource.Animation.SlideInRight : Resource.Animation.SlideInLeft;
-			int outAnim =  _leftAnimation ? Resource.Animation.SlideOutRight : Resource.Animation.SlideOutLeft ;
+			int outAnim = _leftAnimation ? Resource.Animation.SlideOutRight : Resource.Animation.SlideOutLeft;
 			OverridePendingTransition(inAnim, outAnim);
 		}
 	}
